@@ -11,7 +11,7 @@ public class CG_DecomposeStarSoulItem
   /// <summary>
   /// Repeated field 1 with no presence flag, where an empty list and an absent field look the same.
   /// </summary>
-  [global::ProtoBuf.ProtoMember(1, TypeName= "Shark.long")]
+  [global::ProtoBuf.ProtoMember(1)]
   public List<long> List = new List<long>();
 }
 }

@@ -24,9 +24,9 @@ public class CG_ShopSell_Ask
   /// The long GUID at index i appears to pair with ItemNums[i], though no code shown enforces equal
   /// counts.
   /// </summary>
-  [global::ProtoBuf.ProtoMember(2, TypeName= "Shark.long")]
+  [global::ProtoBuf.ProtoMember(2)]
   public List<long> ItemGuids = new List<long>();
-  [global::ProtoBuf.ProtoMember(3, TypeName= "Shark.int")]
+  [global::ProtoBuf.ProtoMember(3)]
   public List<int> ItemNums = new List<int>();
 }
 }

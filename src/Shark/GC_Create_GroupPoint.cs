@@ -92,7 +92,7 @@ public class GC_Create_GroupPoint
   /// A repeated int list with no flag, where an empty OwnerList cannot be told apart from an absent
   /// one.
   /// </summary>
-  [global::ProtoBuf.ProtoMember(8, TypeName= "Shark.int")]
+  [global::ProtoBuf.ProtoMember(8)]
   public List<int> OwnerList = new List<int>();
   private bool LifeTimeHasVal;
   public long _LifeTime;

@@ -32,7 +32,7 @@ public class GC_RetShopGoods
   /// <summary>
   /// Repeated entries with no flag, where an empty list means no goods were sent.
   /// </summary>
-  [global::ProtoBuf.ProtoMember(1, TypeName= "Shark.ShopGoodsInfo")]
+  [global::ProtoBuf.ProtoMember(1)]
   public List<ShopGoodsInfo> GoodsList = new List<ShopGoodsInfo>();
   /// <summary>
   /// Required, so false is sent explicitly and not left out.

@@ -38,7 +38,7 @@ namespace Shark {
         /// TwosComplement, each long is a plain varint: 300 takes 2 bytes, but any negative value
         /// takes 10.
         /// </summary>
-        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"MaterialEquip", DataFormat = global::ProtoBuf.DataFormat.TwosComplement, TypeName = @"Shark.long")]
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"MaterialEquip", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public System.Collections.Generic.List<long> MaterialEquip = new System.Collections.Generic.List<long>();
 
 		public bool _IsAllCompound;
@@ -160,13 +160,13 @@ namespace Shark {
         /// Tag 1 is a repeated int list, not a single id. The ItemId name matches the scalar fields
         /// on other messages, but the wire shape differs.
         /// </summary>
-        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"ItemId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement, TypeName = @"Shark.int")]
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"ItemId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public System.Collections.Generic.List<int> ItemId = new System.Collections.Generic.List<int>();
 
         /// <summary>
         /// The list starts empty, so a reply with no equipment gives Count 0, never null.
         /// </summary>
-        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"EquipItem", DataFormat = global::ProtoBuf.DataFormat.Default, TypeName = @"Shark.SMDEquipItem")]
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"EquipItem", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public System.Collections.Generic.List<SMDEquipItem> EquipItem = new System.Collections.Generic.List<SMDEquipItem>();
 
 		public int _RetType;
@@ -203,7 +203,7 @@ namespace Shark {
         /// The list is declared separately from ItemId, and its tag, 6, sits apart from ItemId's
         /// tag, 1. Adding or removing entries in one list does not touch the other.
         /// </summary>
-        [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"ItemCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement, TypeName = @"Shark.int")]
+        [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"ItemCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public System.Collections.Generic.List<int> ItemCount = new System.Collections.Generic.List<int>();
 
         /// <summary>
@@ -237,10 +237,10 @@ namespace Shark {
 	public class GC_OpenTreasureWarehouse_Ret
 	{
 		public GC_OpenTreasureWarehouse_Ret(){}
-        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"Item", DataFormat = global::ProtoBuf.DataFormat.Default, TypeName = @"Shark.SMDTreasureWarehouse")]
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"Item", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public System.Collections.Generic.List<SMDTreasureWarehouse> Item = new System.Collections.Generic.List<SMDTreasureWarehouse>();
 
-        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"Record", DataFormat = global::ProtoBuf.DataFormat.Default, TypeName = @"Shark.SMDTreasureRecord")]
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"Record", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public System.Collections.Generic.List<SMDTreasureRecord> Record = new System.Collections.Generic.List<SMDTreasureRecord>();
 
     }
@@ -608,7 +608,7 @@ namespace Shark {
 	public class CG_DecomposeRune_Ask
 	{
 		public CG_DecomposeRune_Ask(){}
-        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"RuneList", DataFormat = global::ProtoBuf.DataFormat.TwosComplement, TypeName = @"Shark.long")]
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"RuneList", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public System.Collections.Generic.List<long> RuneList = new System.Collections.Generic.List<long>();
 
     }
@@ -620,7 +620,7 @@ namespace Shark {
 	public class GC_DecomposeRune_Ret
 	{
 		public GC_DecomposeRune_Ret(){}
-        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"RuneList", DataFormat = global::ProtoBuf.DataFormat.TwosComplement, TypeName = @"Shark.long")]
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"RuneList", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public System.Collections.Generic.List<long> RuneList = new System.Collections.Generic.List<long>();
 
 		public int _Exp;
@@ -732,7 +732,7 @@ namespace Shark {
         /// <summary>
         /// Optional repeated list that starts empty. A reply with no consumed runes yields Count 0.
         /// </summary>
-        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"DelRuneList", DataFormat = global::ProtoBuf.DataFormat.TwosComplement, TypeName = @"Shark.long")]
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"DelRuneList", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public System.Collections.Generic.List<long> DelRuneList = new System.Collections.Generic.List<long>();
 
     }
@@ -744,10 +744,10 @@ namespace Shark {
     public class GC_GetNewRune
     {
         public GC_GetNewRune() { }
-        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"List", DataFormat = global::ProtoBuf.DataFormat.Default, TypeName = @"Shark.SMDRuneDataUnit")]
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"List", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public System.Collections.Generic.List<SMDRuneDataUnit> List = new System.Collections.Generic.List<SMDRuneDataUnit>();
 
-        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"AllList", DataFormat = global::ProtoBuf.DataFormat.Default, TypeName = @"Shark.SMDRuneDataUnit")]
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"AllList", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public System.Collections.Generic.List<SMDRuneDataUnit> AllList = new System.Collections.Generic.List<SMDRuneDataUnit>();
 
         public bool _IsNoTip;
@@ -790,7 +790,7 @@ namespace Shark {
         private bool RuneUnitHasVal = false;
         public bool RuneUnitSpecified { get { return RuneUnit != null && RuneUnitHasVal; } }
 
-        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"RemoveList", DataFormat = global::ProtoBuf.DataFormat.TwosComplement, TypeName = @"Shark.long")]
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"RemoveList", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public System.Collections.Generic.List<long> RemoveList = new System.Collections.Generic.List<long>();
 
         public int _Exp;
@@ -811,7 +811,7 @@ namespace Shark {
     public class GC_AddNewJuHun
     {
         public GC_AddNewJuHun() { }
-        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"List", DataFormat = global::ProtoBuf.DataFormat.Default, TypeName = @"Shark.SMDJuHunDataUnit")]
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"List", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public System.Collections.Generic.List<SMDJuHunDataUnit> List = new System.Collections.Generic.List<SMDJuHunDataUnit>();
     }
     /// <summary>
@@ -964,7 +964,7 @@ namespace Shark {
     public class CG_DecomposeJuHun_Ask
     {
         public CG_DecomposeJuHun_Ask() { }
-        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"List", DataFormat = global::ProtoBuf.DataFormat.TwosComplement, TypeName = @"Shark.long")]
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"List", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public System.Collections.Generic.List<long> List = new System.Collections.Generic.List<long>();
 
     }
@@ -976,7 +976,7 @@ namespace Shark {
     public class GC_DecomposeJuHun_Ret
     {
         public GC_DecomposeJuHun_Ret() { }
-        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"List", DataFormat = global::ProtoBuf.DataFormat.TwosComplement, TypeName = @"Shark.long")]
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"List", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public System.Collections.Generic.List<long> List = new System.Collections.Generic.List<long>();
     }
     /// <summary>

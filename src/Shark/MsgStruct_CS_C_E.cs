@@ -115,7 +115,7 @@ namespace Shark
         /// The list is created at construction, so code reading it never gets null. An empty list
         /// adds nothing to the message, so the receiver also ends up with an empty list.
         /// </summary>
-        [global::ProtoBuf.ProtoMemberAttribute(2, TypeName = "Shark.int")]
+        [global::ProtoBuf.ProtoMemberAttribute(2)]
         public global::System.Collections.Generic.List<int> Attrs = new global::System.Collections.Generic.List<int>();
         
         /// <summary>
@@ -291,7 +291,7 @@ namespace Shark
         /// Entries are sent as repeated field 3, in list order. An empty list sends nothing for
         /// this field.
         /// </summary>
-        [global::ProtoBuf.ProtoMemberAttribute(3, TypeName = "Shark.SMDTitleUnitData")]
+        [global::ProtoBuf.ProtoMemberAttribute(3)]
         public global::System.Collections.Generic.List<global::Shark.SMDTitleUnitData> Data = new global::System.Collections.Generic.List<global::Shark.SMDTitleUnitData>();
     }
     
@@ -376,7 +376,7 @@ namespace Shark
         /// Each long in this list is sent as one entry of repeated field 1. Duplicate values are
         /// sent as separate entries, and an empty list sends an empty request body.
         /// </summary>
-        [global::ProtoBuf.ProtoMemberAttribute(1, TypeName = "Shark.long")]
+        [global::ProtoBuf.ProtoMemberAttribute(1)]
         public global::System.Collections.Generic.List<long> List = new global::System.Collections.Generic.List<long>();
     }
     
@@ -429,7 +429,7 @@ namespace Shark
         /// <summary>
         /// The list is initialized at construction, so it is never null after it is created.
         /// </summary>
-        [global::ProtoBuf.ProtoMemberAttribute(3, TypeName = "Shark.SMDPeiShiUnitData")]
+        [global::ProtoBuf.ProtoMemberAttribute(3)]
         public global::System.Collections.Generic.List<global::Shark.SMDPeiShiUnitData> PeiShiList = new global::System.Collections.Generic.List<global::Shark.SMDPeiShiUnitData>();
     }
     
@@ -578,7 +578,7 @@ namespace Shark
     [global::ProtoBuf.ProtoContractAttribute()]
     public class GC_RefreshSkillAddtion
     {
-        [global::ProtoBuf.ProtoMemberAttribute(1, TypeName = "Shark.SkillAddtion")]
+        [global::ProtoBuf.ProtoMemberAttribute(1)]
         public global::System.Collections.Generic.List<global::Shark.SkillAddtion> SkillAddtions = new global::System.Collections.Generic.List<global::Shark.SkillAddtion>();
     }
     
@@ -1394,7 +1394,7 @@ namespace Shark
     [global::ProtoBuf.ProtoContractAttribute()]
     public class GC_RetTeamerPosits
     {
-        [global::ProtoBuf.ProtoMemberAttribute(1, TypeName = "Shark.TeamerPosits")]
+        [global::ProtoBuf.ProtoMemberAttribute(1)]
         public global::System.Collections.Generic.List<global::Shark.TeamerPosits> Data = new global::System.Collections.Generic.List<global::Shark.TeamerPosits>();
     }
     

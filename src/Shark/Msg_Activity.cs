@@ -184,7 +184,7 @@ namespace Shark
         /// The list is created when the object is built, so readers never see null. An empty list
         /// writes nothing, and a received message with no rank entries still yields an empty list.
         /// </summary>
-        [ProtoMember(3, TypeName = "Shark.SMDRankUnit")]
+        [ProtoMember(3)]
         public List<SMDRankUnit> RankList = new List<SMDRankUnit>();
     }
 
@@ -1161,7 +1161,7 @@ namespace Shark
         /// The list is created eagerly, so it is never null, and a message without members
         /// deserializes to an empty list rather than null.
         /// </summary>
-        [ProtoMember(2, TypeName = "Shark.TeamMemberInfo")]
+        [ProtoMember(2)]
         public List<TeamMemberInfo> TeamMemDataList = new List<TeamMemberInfo>();
     }
 

@@ -1,0 +1,4 @@
+// NewMianUIControlLogic.cs imports the namespace YH; nothing of the project belongs in it.
+namespace YH
+{
+}
