@@ -15,6 +15,8 @@ namespace Game.Tests
     /// </summary>
     public static class TestGame
     {
+        static string s_Root;
+
         static TestGame()
         {
             // The engine logs what a component or a frame callback throws and goes on; a test fails instead.
@@ -30,13 +32,13 @@ namespace Game.Tests
         public static GameManager Start()
         {
             EngineLoop.Reset();
-            if (Resources.root.StartsWith(Path.GetTempPath()))
+            if (s_Root != null)
             {
-                Directory.Delete(Resources.root, true);
+                Directory.Delete(s_Root, true);
             }
-            string root = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
-            Copy(Path.Combine(AppContext.BaseDirectory, "Resources"), root);
-            Resources.root = root;
+            s_Root = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
+            Copy(Path.Combine(AppContext.BaseDirectory, "Resources"), s_Root);
+            Resources.root = s_Root;
             foreach (Type tab in typeof(GameManager).Assembly.GetTypes())
             {
                 if (tab.Name.StartsWith("Tab_"))
