@@ -1347,8 +1347,7 @@ public class TopRightActivityData
             return false;
         }
         
-        // Open when CheckFuncOpenTime(false) returns false. Its result is inverted.
-        return !GameManager.gameManager.XingYuRacingManager.CheckFuncOpenTime(false);
+        return GameManager.gameManager.XingYuRacingManager.CheckFuncOpenTime(false);
     }
 
     public bool IsOpenKaiFuPanel()

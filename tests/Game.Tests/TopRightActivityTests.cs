@@ -99,6 +99,12 @@ namespace Game.Tests
             Assert.True(top.IsActivityOpenById(1700));
             cfg.StarWishEndTime = Now.Date.AddDays(-1);
             Assert.False(top.IsActivityOpenById(1700));
+
+            gm.XingYuRacingManager.OpenTime = Now.AddHours(-1);
+            gm.XingYuRacingManager.CloseTime = Now.AddHours(1);
+            Assert.True(top.IsOpenActXingYuRacing(1002));
+            gm.XingYuRacingManager.CloseTime = Now;
+            Assert.False(top.IsOpenActXingYuRacing(1002));
         }
 
         [Fact]
