@@ -74,6 +74,7 @@ public class DiaGongZhenAttr : ComponentBase
 
             // With the current side shortened, the next-tier block moves up to -180; the full
             // layout puts it at -260.
+            m_NewAttrInfo.gameObject.SetActive(true);
             m_NewAttrInfo.transform.localPosition = new Vector3(-258, -180, 0);
             newTopLabel.text = StrDictionary.GetClientDictionaryString(30110025) + "+" + nextInlayTab.LvSum;
             // Attribute values are stored in hundredths of a percent: 1250 displays as +12.5%.
@@ -88,8 +89,8 @@ public class DiaGongZhenAttr : ComponentBase
             oldRealLabel.gameObject.SetActive(true);
             oldAttr2.gameObject.SetActive(true);
             oldAttr3.gameObject.SetActive(true);
-            // At the top tier there is nothing to preview, so the next-tier block is hidden; it is
-            // not re-shown in the else branch.
+            // At the top tier there is nothing to preview, so the next-tier block is hidden; the
+            // other branches show it again.
             m_NewAttrInfo.gameObject.SetActive(false);
             oldTopLabel.text = StrDictionary.GetClientDictionaryString(30110025) + "+" + curInlayTab.LvSum;
             oldAttr1.text = StrDictionary.GetClientDictionaryString(curInlayTab.AttrIdList[0]) + "+" + curInlayTab.AttrValueList[0] / 100f + "%";
@@ -110,6 +111,7 @@ public class DiaGongZhenAttr : ComponentBase
             oldAttr3.text = StrDictionary.GetClientDictionaryString(curInlayTab.AttrIdList[2]) + "+" + curInlayTab.AttrValueList[2] / 100f + "%";
             oldRealLabel.text = StrDictionary.GetClientDictionaryString(30110026) + "+" + allLevel;
 
+            m_NewAttrInfo.gameObject.SetActive(true);
             m_NewAttrInfo.transform.localPosition = new Vector3(-258, -260, 0);
             newTopLabel.text = StrDictionary.GetClientDictionaryString(30110025) + "+" + nextInlayTab.LvSum;
             newAttr1.text = StrDictionary.GetClientDictionaryString(nextInlayTab.AttrIdList[0]) + "+" + nextInlayTab.AttrValueList[0] / 100f + "%";

@@ -100,6 +100,13 @@ namespace Game.Tests
             TestGame.Table<Tab_AttrPowerBase>("Id\tRatio", "10\t1", "1005\t1");
             Assert.Equal(298, normal.GetCombatValue());
             Assert.Equal(226, Equip(3001, artifact: 1231005).GetCombatValue());
+
+            // CleanUp gives the artifact list back to the pool and lets go of it.
+            normal.CleanUp();
+            CItem next = Equip(3001, artifact: 1231005);
+            normal.CleanUp();
+            Assert.Equal(-1, normal.GetExAttrPower());
+            Assert.Equal(123, next.GetExAttrPower());
         }
 
         [Fact]

@@ -148,6 +148,12 @@ namespace Game.Tests
             Assert.False(next.gameObject.activeSelf);
             Assert.Equal(new[] { "Tier+200", "Atk+20%", "Level+250" },
                 new[] { Label(cur, "TopLabel"), Label(cur, "Attr1"), Label(cur, "RealLabel") });
+
+            // Back below the last tier, the next tier shows again.
+            UIManager.CloseUI(626);
+            gm.PlayerDataPool.InlayData.GongZhenAllLevel = 150;
+            UIManager.ShowUI(626);
+            Assert.True(next.gameObject.activeSelf);
         }
 
         // ---- J10: hold-to-repeat ----

@@ -382,6 +382,7 @@ namespace Games.Item
             this.m_vItemSexInfo = null;
             this.m_vEquipInfo = null;
             MyListPool<int>.Recycle(this.m_ArtifactAttrList);
+            this.m_ArtifactAttrList = null;
             this.m_nStarCount = -1;
             this.m_DealCD = 0;
             this.m_ShowGetPath = true;
