@@ -97,15 +97,9 @@ namespace Shark
         /// <summary>Whether the bag is on offer now (the server sent it and its end has not passed).</summary>
         public static bool CheckOpenState(Tab_TimeLimitBag bag)
         {
-            DateTime now = ServerTimeHelper.GetCurDateTime();
-            foreach (KeyValuePair<int, DateTime> offer in GameManager.gameManager.PlayerDataPool.ActivityTimeManager.TimeLimitBagEndTime)
-            {
-                if (now < offer.Value && DataInstance<Tab_TimeLimitBag>.Instance.GetDataById(offer.Key) == bag)
-                {
-                    return true;
-                }
-            }
-            return false;
+            DateTime end;
+            return GameManager.gameManager.PlayerDataPool.ActivityTimeManager.TimeLimitBagEndTime.TryGetValue(bag.Id, out end)
+                && ServerTimeHelper.GetCurDateTime() < end;
         }
     }
 

@@ -201,5 +201,6 @@ namespace Shark
 
     public class Tab_TimeLimitBag
     {
+        public int Id;
     }
 }
