@@ -165,7 +165,7 @@ namespace Shark
         public static bool ReadFrame(Stream stream, out int id, out byte[] body)
         {
             byte[] header = new byte[HeaderSize];
-            int got = ReadAll(stream, header);
+            int got = stream.ReadAtLeast(header, HeaderSize, false);
             if (got == 0)
             {
                 id = 0;
@@ -179,26 +179,11 @@ namespace Shark
             int length = BinaryPrimitives.ReadInt32BigEndian(header.AsSpan(0, 4));
             id = BinaryPrimitives.ReadInt32BigEndian(header.AsSpan(4, 4));
             body = new byte[length];
-            if (ReadAll(stream, body) < length)
+            if (stream.ReadAtLeast(body, length, false) < length)
             {
                 throw new EndOfStreamException("frame body cut short");
             }
             return true;
-        }
-
-        private static int ReadAll(Stream stream, byte[] buffer)
-        {
-            int got = 0;
-            while (got < buffer.Length)
-            {
-                int n = stream.Read(buffer, got, buffer.Length - got);
-                if (n == 0)
-                {
-                    break;
-                }
-                got += n;
-            }
-            return got;
         }
     }
 }
