@@ -43,6 +43,15 @@ namespace Games.Item
             }
             set
             {
+                if (this.m_nItemId != value)
+                {
+                    this.m_vItemInfo = null;
+                    this.m_vItemSexInfo = null;
+                    this.m_vEquipInfo = null;
+                    this.m_bIsDiamond = false;
+                    this.m_ExAttrCombatValue = -1;
+                    this.PowerValue = 0;
+                }
                 this.m_nItemId = value;
                 CheckItemIdVaild(this.m_nItemId);
             }
@@ -296,6 +305,8 @@ namespace Games.Item
             this.m_nItemCount = nItem.ItemCount;
             this.m_nItemData = nItem.ItemData;
             this.m_ExAttrCombatValue = -1;
+            this.m_bIsDiamond = false;
+            this.PowerValue = 0;
             this.m_vItemInfo = DataInstance<Tab_CommonItem>.Instance.GetDataById(this.m_nItemId);
             if (this.m_vItemInfo != null && this.m_vItemInfo.ClassID == 6)
             {
@@ -331,6 +342,8 @@ namespace Games.Item
             this.m_DealCD = nEquip.ItemDealCd;
             this.m_ShowGetPath = true;
             this.m_ExAttrCombatValue = -1;
+            this.m_bIsDiamond = false;
+            this.PowerValue = 0;
             this.m_vItemInfo = DataInstance<Tab_CommonItem>.Instance.GetDataById(this.m_nItemId);
             if (this.m_vItemInfo != null && this.m_vItemInfo.ClassID == 6)
             {
@@ -728,8 +741,8 @@ namespace Games.Item
         }
         public int GetCombatValue()
         {
-            // The score is cached after the first positive result. Only CleanUp resets it to 0, so
-            // a result of zero or below is recomputed on every call.
+            // The score is cached after the first positive result. CleanUp, Init and a new ItemId
+            // reset it to 0, so a result of zero or below is recomputed on every call.
             if (PowerValue > 0)
                 return PowerValue;
 
@@ -1170,7 +1183,7 @@ namespace Games.Item
                 return false;
             }
             Tab_CommonItem commItemTab = this.GetCommonItemTab;
-            if (commItemTab.IsAuctionItem)
+            if (commItemTab != null && commItemTab.IsAuctionItem)
             {
                 if (commItemTab.ClassID == 4)
                 {
