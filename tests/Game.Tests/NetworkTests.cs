@@ -74,7 +74,7 @@ namespace Game.Tests
                     MemoryStream frames = new MemoryStream();
                     NetWorkHelper.WriteFrame(frames, 99999, new byte[0]);
                     NetWorkHelper.WriteFrame(frames, 169, new byte[0]);
-                    NetWorkHelper.WriteFrame(frames, 526, Body(msg));
+                    NetWorkHelper.WriteFrame(frames, 526, ProtocolTests.Serialize(msg));
                     server.GetStream().Write(frames.ToArray());
 
                     Assert.True(Until(() => NetworkSystem.Instance.RecievedBytes == frames.Length));
@@ -90,13 +90,6 @@ namespace Game.Tests
             {
                 listener.Stop();
             }
-        }
-
-        static byte[] Body(object msg)
-        {
-            MemoryStream ms = new MemoryStream();
-            Serializer.NonGeneric.Serialize(ms, msg);
-            return ms.ToArray();
         }
 
         static byte[] ReadExactly(Stream stream, int n)

@@ -91,7 +91,7 @@ namespace Game.Tests
             return o;
         }
 
-        static byte[] Serialize(object msg)
+        internal static byte[] Serialize(object msg)
         {
             using (MemoryStream ms = new MemoryStream())
             {
