@@ -37,10 +37,8 @@ namespace Shark
         {
             get
             {
-                // This discard reads the property and throws the result away. The returned flag
-                // does not depend on the value, so a zero or false value still counts as set once
-                // it has been assigned.
-                _ = this.IsResetCharm;
+                // The returned flag does not depend on the value, so a zero or false value still
+                // counts as set once it has been assigned.
                 return IsResetCharmHasVal;
             }
         }
@@ -74,7 +72,6 @@ namespace Shark
         {
             get
             {
-                _ = this.ItemGuid;
                 return ItemGuidHasVal;
             }
         }
@@ -104,7 +101,6 @@ namespace Shark
         {
             get
             {
-                _ = this.ImpactId;
                 return ImpactIdHasVal;
             }
         }
@@ -136,7 +132,6 @@ namespace Shark
         {
             get
             {
-                _ = this.StartTime;
                 return StartTimeHasVal;
             }
         }
@@ -157,7 +152,6 @@ namespace Shark
         {
             get
             {
-                _ = this.Duration;
                 return DurationHasVal;
             }
         }
@@ -187,7 +181,6 @@ namespace Shark
         {
             get
             {
-                _ = this.Type;
                 return TypeHasVal;
             }
         }
@@ -212,7 +205,6 @@ namespace Shark
         {
             get
             {
-                _ = this.TitleId;
                 return TitleIdHasVal;
             }
         }
@@ -233,7 +225,6 @@ namespace Shark
         {
             get
             {
-                _ = this.ItemGuid;
                 return ItemGuidHasVal;
             }
         }
@@ -259,7 +250,6 @@ namespace Shark
         {
             get
             {
-                _ = this.Type;
                 return TypeHasVal;
             }
         }
@@ -280,7 +270,6 @@ namespace Shark
         {
             get
             {
-                _ = this.CurTitle;
                 return CurTitleHasVal;
             }
         }
@@ -313,7 +302,6 @@ namespace Shark
         {
             get
             {
-                _ = this.Id;
                 return IdHasVal;
             }
         }
@@ -339,7 +327,6 @@ namespace Shark
         {
             get
             {
-                _ = this.Id;
                 return IdHasVal;
             }
         }
@@ -360,7 +347,6 @@ namespace Shark
         {
             get
             {
-                _ = this.Result;
                 return ResultHasVal;
             }
         }
@@ -398,7 +384,6 @@ namespace Shark
         {
             get
             {
-                _ = this.CurHeadPeiShiId;
                 return CurHeadPeiShiIdHasVal;
             }
         }
@@ -419,7 +404,6 @@ namespace Shark
         {
             get
             {
-                _ = this.CurChatPeiShiId;
                 return CurChatPeiShiIdHasVal;
             }
         }
@@ -451,7 +435,6 @@ namespace Shark
         {
             get
             {
-                _ = this.OptType;
                 return OptTypeHasVal;
             }
         }
@@ -472,7 +455,6 @@ namespace Shark
         {
             get
             {
-                _ = this.ID;
                 return IDHasVal;
             }
         }
@@ -493,7 +475,6 @@ namespace Shark
         {
             get
             {
-                _ = this.ItemGuid;
                 return ItemGuidHasVal;
             }
         }
@@ -519,7 +500,6 @@ namespace Shark
         {
             get
             {
-                _ = this.OptType;
                 return OptTypeHasVal;
             }
         }
@@ -540,7 +520,6 @@ namespace Shark
         {
             get
             {
-                _ = this.ID;
                 return IDHasVal;
             }
         }
@@ -604,7 +583,6 @@ namespace Shark
         {
             get
             {
-                _ = this.SkillBaseId;
                 return SkillBaseIdHasVal;
             }
         }
@@ -625,7 +603,6 @@ namespace Shark
         {
             get
             {
-                _ = this.SkillAddLevel;
                 return SkillAddLevelHasVal;
             }
         }
@@ -651,7 +628,6 @@ namespace Shark
         {
             get
             {
-                _ = this.Component;
                 return ComponentHasVal;
             }
         }
@@ -672,7 +648,6 @@ namespace Shark
         {
             get
             {
-                _ = this.Index;
                 return IndexHasVal;
             }
         }
@@ -693,7 +668,6 @@ namespace Shark
         {
             get
             {
-                _ = this.Type;
                 return TypeHasVal;
             }
         }
@@ -723,7 +697,6 @@ namespace Shark
         {
             get
             {
-                _ = this.Type;
                 return TypeHasVal;
             }
         }
@@ -744,7 +717,6 @@ namespace Shark
         {
             get
             {
-                _ = this.Component;
                 return ComponentHasVal;
             }
         }
@@ -765,7 +737,6 @@ namespace Shark
         {
             get
             {
-                _ = this.Index;
                 return IndexHasVal;
             }
         }
@@ -837,7 +808,6 @@ namespace Shark
         {
             get
             {
-                _ = this.FirstBoxId;
                 return FirstBoxIdHasVal;
             }
         }
@@ -858,7 +828,6 @@ namespace Shark
         {
             get
             {
-                _ = this.SecondBoxId;
                 return SecondBoxIdHasVal;
             }
         }
@@ -884,7 +853,6 @@ namespace Shark
         {
             get
             {
-                _ = this.BoxId;
                 return BoxIdHasVal;
             }
         }
@@ -910,7 +878,6 @@ namespace Shark
         {
             get
             {
-                _ = this.PoseId;
                 return PoseIdHasVal;
             }
         }
@@ -939,7 +906,6 @@ namespace Shark
         {
             get
             {
-                _ = this.Poses;
                 return PosesHasVal;
             }
         }
@@ -969,7 +935,6 @@ namespace Shark
         {
             get
             {
-                _ = this.TargetSceneClassId;
                 return TargetSceneClassIdHasVal;
             }
         }
@@ -993,7 +958,6 @@ namespace Shark
         {
             get
             {
-                _ = this.TargetPosX;
                 return TargetPosXHasVal;
             }
         }
@@ -1014,7 +978,6 @@ namespace Shark
         {
             get
             {
-                _ = this.TargetPosZ;
                 return TargetPosZHasVal;
             }
         }
@@ -1035,7 +998,6 @@ namespace Shark
         {
             get
             {
-                _ = this.TargetSceneInstId;
                 return TargetSceneInstIdHasVal;
             }
         }
@@ -1065,7 +1027,6 @@ namespace Shark
         {
             get
             {
-                _ = this.TargetSceneClassId;
                 return TargetSceneClassIdHasVal;
             }
         }
@@ -1086,7 +1047,6 @@ namespace Shark
         {
             get
             {
-                _ = this.TargetPosX;
                 return TargetPosXHasVal;
             }
         }
@@ -1107,7 +1067,6 @@ namespace Shark
         {
             get
             {
-                _ = this.TargetPosZ;
                 return TargetPosZHasVal;
             }
         }
@@ -1128,7 +1087,6 @@ namespace Shark
         {
             get
             {
-                _ = this.TargetSceneInstId;
                 return TargetSceneInstIdHasVal;
             }
         }
@@ -1149,7 +1107,6 @@ namespace Shark
         {
             get
             {
-                _ = this.Result;
                 return ResultHasVal;
             }
         }
@@ -1178,7 +1135,6 @@ namespace Shark
         {
             get
             {
-                _ = this.SceneId;
                 return SceneIdHasVal;
             }
         }
@@ -1204,7 +1160,6 @@ namespace Shark
         {
             get
             {
-                _ = this.SceneId;
                 return SceneIdHasVal;
             }
         }
@@ -1243,7 +1198,6 @@ namespace Shark
         {
             get
             {
-                _ = this.PosX;
                 return PosXHasVal;
             }
         }
@@ -1264,7 +1218,6 @@ namespace Shark
         {
             get
             {
-                _ = this.PosZ;
                 return PosZHasVal;
             }
         }
@@ -1294,7 +1247,6 @@ namespace Shark
         {
             get
             {
-                _ = this.UserGuid;
                 return UserGuidHasVal;
             }
         }
@@ -1319,7 +1271,6 @@ namespace Shark
         {
             get
             {
-                _ = this.IsLeader;
                 return IsLeaderHasVal;
             }
         }
@@ -1340,7 +1291,6 @@ namespace Shark
         {
             get
             {
-                _ = this.SceneId;
                 return SceneIdHasVal;
             }
         }
@@ -1361,7 +1311,6 @@ namespace Shark
         {
             get
             {
-                _ = this.X;
                 return XHasVal;
             }
         }
@@ -1382,7 +1331,6 @@ namespace Shark
         {
             get
             {
-                _ = this.Z;
                 return ZHasVal;
             }
         }
@@ -1438,7 +1386,6 @@ namespace Shark
         {
             get
             {
-                _ = this.ChannelId;
                 return ChannelIdHasVal;
             }
         }
@@ -1459,7 +1406,6 @@ namespace Shark
         {
             get
             {
-                _ = this.TipsType;
                 return TipsTypeHasVal;
             }
         }
@@ -1480,7 +1426,6 @@ namespace Shark
         {
             get
             {
-                _ = this.IntParam1;
                 return IntParam1HasVal;
             }
         }
@@ -1506,7 +1451,6 @@ namespace Shark
         {
             get
             {
-                _ = this.MissionId;
                 return MissionIdHasVal;
             }
         }
@@ -1536,7 +1480,6 @@ namespace Shark
         {
             get
             {
-                _ = this.Type;
                 return TypeHasVal;
             }
         }
@@ -1557,7 +1500,6 @@ namespace Shark
         {
             get
             {
-                _ = this.ItemId;
                 return ItemIdHasVal;
             }
         }
@@ -1582,7 +1524,6 @@ namespace Shark
         {
             get
             {
-                _ = this.BindMoney;
                 return BindMoneyHasVal;
             }
         }

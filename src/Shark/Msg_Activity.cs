@@ -46,10 +46,9 @@ namespace Shark
         {
             get
             {
-                // The read result is discarded, so only the flag decides the answer. protobuf-net
-                // checks this XxxSpecified member to decide whether to write MissionId. It is true
-                // only after the property setter has run, even if the value assigned was 0.
-                _ = this.MissionId;
+                // Only the flag decides the answer. protobuf-net checks this XxxSpecified member to
+                // decide whether to write MissionId. It is true only after the property setter has
+                // run, even if the value assigned was 0.
                 return this.MissionIdHasVal;
             }
         }
@@ -85,7 +84,6 @@ namespace Shark
         {
             get
             {
-                _ = this.Id;
                 return this.IdHasVal;
             }
         }
@@ -112,7 +110,6 @@ namespace Shark
         {
             get
             {
-                _ = this.Group;
                 return this.GroupHasVal;
             }
         }
@@ -148,7 +145,6 @@ namespace Shark
         {
             get
             {
-                _ = this.Id;
                 return this.IdHasVal;
             }
         }
@@ -175,7 +171,6 @@ namespace Shark
         {
             get
             {
-                _ = this.Group;
                 return this.GroupHasVal;
             }
         }
@@ -214,7 +209,6 @@ namespace Shark
         {
             get
             {
-                _ = this.SceneBuffId;
                 return this.SceneBuffIdHasVal;
             }
         }
@@ -249,7 +243,6 @@ namespace Shark
         {
             get
             {
-                _ = this.ProcessId;
                 return this.ProcessIdHasVal;
             }
         }
@@ -276,7 +269,6 @@ namespace Shark
         {
             get
             {
-                _ = this.TotalNum;
                 return this.TotalNumHasVal;
             }
         }
@@ -303,7 +295,6 @@ namespace Shark
         {
             get
             {
-                _ = this.CurNum;
                 return this.CurNumHasVal;
             }
         }
@@ -335,7 +326,6 @@ namespace Shark
         {
             get
             {
-                _ = this.Id;
                 return this.IdHasVal;
             }
         }
@@ -367,7 +357,6 @@ namespace Shark
         {
             get
             {
-                _ = this.MissionId;
                 return this.MissionIdHasVal;
             }
         }
@@ -394,7 +383,6 @@ namespace Shark
         {
             get
             {
-                _ = this.AnswerId;
                 return this.AnswerIdHasVal;
             }
         }
@@ -426,7 +414,6 @@ namespace Shark
         {
             get
             {
-                _ = this.MissionRoundConfigId;
                 return this.MissionRoundConfigIdHasVal;
             }
         }
@@ -453,7 +440,6 @@ namespace Shark
         {
             get
             {
-                _ = this.MissionId;
                 return this.MissionIdHasVal;
             }
         }
@@ -485,7 +471,6 @@ namespace Shark
         {
             get
             {
-                _ = this.MissionRoundConfigId;
                 return this.MissionRoundConfigIdHasVal;
             }
         }
@@ -517,7 +502,6 @@ namespace Shark
         {
             get
             {
-                _ = this.nIdString;
                 return this.nIdStringHasVal;
             }
         }
@@ -544,7 +528,6 @@ namespace Shark
         {
             get
             {
-                _ = this.ChannelId;
                 return this.ChannelIdHasVal;
             }
         }
@@ -609,7 +592,6 @@ namespace Shark
         {
             get
             {
-                _ = this.SceneTeleporterId;
                 return this.SceneTeleporterIdHasVal;
             }
         }
@@ -650,7 +632,6 @@ namespace Shark
         {
             get
             {
-                _ = this.nParam1;
                 return this.nParam1HasVal;
             }
         }
@@ -677,7 +658,6 @@ namespace Shark
         {
             get
             {
-                _ = this.nParam2;
                 return this.nParam2HasVal;
             }
         }
@@ -704,7 +684,6 @@ namespace Shark
         {
             get
             {
-                _ = this.nParam3;
                 return this.nParam3HasVal;
             }
         }
@@ -731,7 +710,6 @@ namespace Shark
         {
             get
             {
-                _ = this.nParam4;
                 return this.nParam4HasVal;
             }
         }
@@ -758,7 +736,6 @@ namespace Shark
         {
             get
             {
-                _ = this.nParam5;
                 return this.nParam5HasVal;
             }
         }
@@ -785,7 +762,6 @@ namespace Shark
         {
             get
             {
-                _ = this.nParam6;
                 return this.nParam6HasVal;
             }
         }
@@ -812,7 +788,6 @@ namespace Shark
         {
             get
             {
-                _ = this.nParam7;
                 return this.nParam7HasVal;
             }
         }
@@ -839,7 +814,6 @@ namespace Shark
         {
             get
             {
-                _ = this.nParam8;
                 return this.nParam8HasVal;
             }
         }
@@ -866,7 +840,6 @@ namespace Shark
         {
             get
             {
-                _ = this.nParam9;
                 return this.nParam9HasVal;
             }
         }
@@ -893,7 +866,6 @@ namespace Shark
         {
             get
             {
-                _ = this.nParam10;
                 return this.nParam10HasVal;
             }
         }
@@ -924,7 +896,6 @@ namespace Shark
         {
             get
             {
-                _ = this.strParam1;
                 return this.strParam1HasVal;
             }
         }
@@ -954,7 +925,6 @@ namespace Shark
         {
             get
             {
-                _ = this.strParam2;
                 return this.strParam2HasVal;
             }
         }
@@ -984,7 +954,6 @@ namespace Shark
         {
             get
             {
-                _ = this.strParam3;
                 return this.strParam3HasVal;
             }
         }
@@ -1016,7 +985,6 @@ namespace Shark
         {
             get
             {
-                _ = this.Type;
                 return this.TypeHasVal;
             }
         }
@@ -1048,7 +1016,6 @@ namespace Shark
         {
             get
             {
-                _ = this.nGuideId;
                 return this.nGuideIdHasVal;
             }
         }
@@ -1084,7 +1051,6 @@ namespace Shark
         {
             get
             {
-                _ = this.Type;
                 return this.TypeHasVal;
             }
         }
@@ -1116,7 +1082,6 @@ namespace Shark
         {
             get
             {
-                _ = this.TeamId;
                 return this.TeamIdHasVal;
             }
         }
@@ -1152,7 +1117,6 @@ namespace Shark
         {
             get
             {
-                _ = this.LeaderGuid;
                 return this.LeaderGuidHasVal;
             }
         }
@@ -1191,7 +1155,6 @@ namespace Shark
         {
             get
             {
-                _ = this.Type;
                 return this.TypeHasVal;
             }
         }
@@ -1222,7 +1185,6 @@ namespace Shark
         {
             get
             {
-                _ = this.nParam1;
                 return this.nParam1HasVal;
             }
         }
@@ -1249,7 +1211,6 @@ namespace Shark
         {
             get
             {
-                _ = this.nParam2;
                 return this.nParam2HasVal;
             }
         }
@@ -1281,7 +1242,6 @@ namespace Shark
         {
             get
             {
-                _ = this.Type;
                 return this.TypeHasVal;
             }
         }
@@ -1312,7 +1272,6 @@ namespace Shark
         {
             get
             {
-                _ = this.nParam1;
                 return this.nParam1HasVal;
             }
         }
@@ -1339,7 +1298,6 @@ namespace Shark
         {
             get
             {
-                _ = this.nParam2;
                 return this.nParam2HasVal;
             }
         }
@@ -1366,7 +1324,6 @@ namespace Shark
         {
             get
             {
-                _ = this.nParam3;
                 return this.nParam3HasVal;
             }
         }
@@ -1407,7 +1364,6 @@ namespace Shark
         {
             get
             {
-                _ = this.Level;
                 return this.LevelHasVal;
             }
         }
@@ -1434,7 +1390,6 @@ namespace Shark
         {
             get
             {
-                _ = this.Exp;
                 return this.ExpHasVal;
             }
         }
@@ -1466,7 +1421,6 @@ namespace Shark
         {
             get
             {
-                _ = this.Id;
                 return this.IdHasVal;
             }
         }
@@ -1498,7 +1452,6 @@ namespace Shark
         {
             get
             {
-                _ = this.Id;
                 return this.IdHasVal;
             }
         }
@@ -1552,7 +1505,6 @@ namespace Shark
         {
             get
             {
-                _ = this.PkModelId;
                 return this.PkModelIdHasVal;
             }
         }
@@ -1583,7 +1535,6 @@ namespace Shark
         {
             get
             {
-                _ = this.IsNoTips;
                 return this.IsNoTipsHasVal;
             }
         }
@@ -1619,7 +1570,6 @@ namespace Shark
         {
             get
             {
-                _ = this.Result;
                 return this.ResultHasVal;
             }
         }
@@ -1646,7 +1596,6 @@ namespace Shark
         {
             get
             {
-                _ = this.PkModelId;
                 return this.PkModelIdHasVal;
             }
         }
@@ -1677,7 +1626,6 @@ namespace Shark
         {
             get
             {
-                _ = this.IsNoTips;
                 return this.IsNoTipsHasVal;
             }
         }
