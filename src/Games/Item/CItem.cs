@@ -754,53 +754,53 @@ namespace Games.Item
             // The score is the sum of Ratio × value over the six base attributes, plus the packed
             // artifact attributes. An id below 0 marks an unused base slot. An id with no power
             // row contributes nothing.
-            float num = 0f;
+            float combatValue = 0f;
             if (equipAttrTab.Attribute0ID >= 0 && CanAddCombatForAttack(equipAttrTab.Attribute0ID))
             {
-                Tab_AttrPowerBase dataById = DataInstance<Tab_AttrPowerBase>.Instance.GetDataById(equipAttrTab.Attribute0ID);
-                if (dataById != null)
+                Tab_AttrPowerBase attrPower = DataInstance<Tab_AttrPowerBase>.Instance.GetDataById(equipAttrTab.Attribute0ID);
+                if (attrPower != null)
                 {
-                    num += dataById.Ratio * (float)equipAttrTab.Attribute0Value;
+                    combatValue += attrPower.Ratio * equipAttrTab.Attribute0Value;
                 }
             }
             if (equipAttrTab.Attribute1ID >= 0 && CanAddCombatForAttack(equipAttrTab.Attribute1ID))
             {
-                Tab_AttrPowerBase dataById2 = DataInstance<Tab_AttrPowerBase>.Instance.GetDataById(equipAttrTab.Attribute1ID);
-                if (dataById2 != null)
+                Tab_AttrPowerBase attrPower = DataInstance<Tab_AttrPowerBase>.Instance.GetDataById(equipAttrTab.Attribute1ID);
+                if (attrPower != null)
                 {
-                    num += dataById2.Ratio * (float)equipAttrTab.Attribute1Value;
+                    combatValue += attrPower.Ratio * equipAttrTab.Attribute1Value;
                 }
             }
             if (equipAttrTab.Attribute2ID >= 0 && CanAddCombatForAttack(equipAttrTab.Attribute2ID))
             {
-                Tab_AttrPowerBase dataById3 = DataInstance<Tab_AttrPowerBase>.Instance.GetDataById(equipAttrTab.Attribute2ID);
-                if (dataById3 != null)
+                Tab_AttrPowerBase attrPower = DataInstance<Tab_AttrPowerBase>.Instance.GetDataById(equipAttrTab.Attribute2ID);
+                if (attrPower != null)
                 {
-                    num += dataById3.Ratio * (float)equipAttrTab.Attribute2Value;
+                    combatValue += attrPower.Ratio * equipAttrTab.Attribute2Value;
                 }
             }
             if (equipAttrTab.Attribute3ID >= 0 && CanAddCombatForAttack(equipAttrTab.Attribute3ID))
             {
-                Tab_AttrPowerBase dataById4 = DataInstance<Tab_AttrPowerBase>.Instance.GetDataById(equipAttrTab.Attribute3ID);
-                if (dataById4 != null)
+                Tab_AttrPowerBase attrPower = DataInstance<Tab_AttrPowerBase>.Instance.GetDataById(equipAttrTab.Attribute3ID);
+                if (attrPower != null)
                 {
-                    num += dataById4.Ratio * (float)equipAttrTab.Attribute3Value;
+                    combatValue += attrPower.Ratio * equipAttrTab.Attribute3Value;
                 }
             }
             if (equipAttrTab.Attribute4ID >= 0 && CanAddCombatForAttack(equipAttrTab.Attribute4ID))
             {
-                Tab_AttrPowerBase dataById5 = DataInstance<Tab_AttrPowerBase>.Instance.GetDataById(equipAttrTab.Attribute4ID);
-                if (dataById5 != null)
+                Tab_AttrPowerBase attrPower = DataInstance<Tab_AttrPowerBase>.Instance.GetDataById(equipAttrTab.Attribute4ID);
+                if (attrPower != null)
                 {
-                    num += dataById5.Ratio * (float)equipAttrTab.Attribute4Value;
+                    combatValue += attrPower.Ratio * equipAttrTab.Attribute4Value;
                 }
             }
             if (equipAttrTab.Attribute5ID >= 0 && CanAddCombatForAttack(equipAttrTab.Attribute5ID))
             {
-                Tab_AttrPowerBase dataById6 = DataInstance<Tab_AttrPowerBase>.Instance.GetDataById(equipAttrTab.Attribute5ID);
-                if (dataById6 != null)
+                Tab_AttrPowerBase attrPower = DataInstance<Tab_AttrPowerBase>.Instance.GetDataById(equipAttrTab.Attribute5ID);
+                if (attrPower != null)
                 {
-                    num += dataById6.Ratio * (float)equipAttrTab.Attribute5Value;
+                    combatValue += attrPower.Ratio * equipAttrTab.Attribute5Value;
                 }
             }
             if (this.m_ArtifactAttrList != null && equipAttrTab != null)
@@ -816,10 +816,10 @@ namespace Games.Item
                         int nArtifactAttrID = this.m_ArtifactAttrList[i] % 1000;
                         if (CanAddCombatForAttack(nArtifactAttrID))
                         {
-                            Tab_AttrPowerBase dataById7 = DataInstance<Tab_AttrPowerBase>.Instance.GetDataById(nArtifactAttrID);
-                            if (dataById7 != null)
+                            Tab_AttrPowerBase attrPower = DataInstance<Tab_AttrPowerBase>.Instance.GetDataById(nArtifactAttrID);
+                            if (attrPower != null)
                             {
-                                num += dataById7.Ratio * (this.m_ArtifactAttrList[i] / 10000);
+                                combatValue += attrPower.Ratio * (this.m_ArtifactAttrList[i] / 10000);
                             }
                         }
                     }
@@ -831,13 +831,13 @@ namespace Games.Item
                         // For other equipment the id is the low four digits and the amount is the
                         // rest. For example, 1231005 gives id 1005 and amount 123. Because the
                         // division is integer, any packed value below 10000 adds nothing.
-                        int nArtifactAttrID2 = this.m_ArtifactAttrList[j] % 10000;
-                        if (CanAddCombatForAttack(nArtifactAttrID2))
+                        int nArtifactAttrID = this.m_ArtifactAttrList[j] % 10000;
+                        if (CanAddCombatForAttack(nArtifactAttrID))
                         {
-                            Tab_AttrPowerBase dataById8 = DataInstance<Tab_AttrPowerBase>.Instance.GetDataById(nArtifactAttrID2);
-                            if (dataById8 != null)
+                            Tab_AttrPowerBase attrPower = DataInstance<Tab_AttrPowerBase>.Instance.GetDataById(nArtifactAttrID);
+                            if (attrPower != null)
                             {
-                                num += dataById8.Ratio * (this.m_ArtifactAttrList[j] / 10000);
+                                combatValue += attrPower.Ratio * (this.m_ArtifactAttrList[j] / 10000);
                             }
                         }
                     }
@@ -845,13 +845,13 @@ namespace Games.Item
             }
             // Convert.ToInt32 rounds to the nearest integer, with halves going to the even
             // neighbour. For example, 12.5 becomes 12 and 13.5 becomes 14.
-            PowerValue = System.Convert.ToInt32(num);
+            PowerValue = Convert.ToInt32(combatValue);
             return PowerValue;
         }
 
         public int GetExAttrPower()
         {
-            float num = 0f;
+            float exAttrPower = 0f;
             if (this.m_ArtifactAttrList != null)
             {
                 for (int i = 0; i < this.m_ArtifactAttrList.Count; i++)
@@ -859,16 +859,16 @@ namespace Games.Item
                     int nArtifactAttrID = this.m_ArtifactAttrList[i] % 10000;
                     if (CanAddCombatForAttack(nArtifactAttrID))
                     {
-                        Tab_AttrPowerBase dataById = DataInstance<Tab_AttrPowerBase>.Instance.GetDataById(nArtifactAttrID);
-                        if (dataById != null)
+                        Tab_AttrPowerBase attrPower = DataInstance<Tab_AttrPowerBase>.Instance.GetDataById(nArtifactAttrID);
+                        if (attrPower != null)
                         {
-                            num += dataById.Ratio * (this.m_ArtifactAttrList[i] / 10000);
+                            exAttrPower += attrPower.Ratio * (this.m_ArtifactAttrList[i] / 10000);
                         }
                     }
                 }
                 // The field is only refreshed when the artifact list exists. For items without the
                 // list it keeps its earlier value, which is -1 after construction or CleanUp.
-                m_ExAttrCombatValue = (int)num;
+                m_ExAttrCombatValue = (int)exAttrPower;
             }
 
             return m_ExAttrCombatValue;
@@ -936,7 +936,7 @@ namespace Games.Item
 
         public bool IsMeetSpecialConditions()
         {
-            bool flag = true;
+            bool isMet = true;
             if (this.GetCommonItemTab != null && this.m_vItemInfo.UseParam == 292)
             {
                 Tab_BagTreasure treasureItem = DataInstance<Tab_BagTreasure>.Instance.GetDataById(this.m_vItemInfo.Id);
@@ -945,14 +945,14 @@ namespace Games.Item
                 // mission flag) is enough.
                 if (treasureItem.VipLimit < 0 && treasureItem.LevelLimit < 0 && treasureItem.LimitType < 0 || treasureItem.VipLimit > 0 && GameManager.gameManager.PlayerDataPool.VipLvl >= treasureItem.VipLimit || treasureItem.LevelLimit > 0 && GameManager.gameManager.PlayerDataPool.AttrData.Level >= treasureItem.LevelLimit || treasureItem.LimitType > 0 && GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.MDID_ENTERSIDETREASURE) > 0)
                 {
-                    flag = true;
+                    isMet = true;
                 }
                 else
                 {
-                    flag = false;
+                    isMet = false;
                 }
             }
-            return flag;
+            return isMet;
         }
         public string GetIcon()
         {
@@ -1113,7 +1113,7 @@ namespace Games.Item
             int result = 0;
             if (this.GetCommonItemTab != null)
             {
-                result = GameManager.gameManager.PlayerDataPool.CoolDownData.GetCdTime((int)this.GetCommonItemTab.CooldownId);
+                result = GameManager.gameManager.PlayerDataPool.CoolDownData.GetCdTime(this.GetCommonItemTab.CooldownId);
             }
             return result;
         }
@@ -1122,7 +1122,7 @@ namespace Games.Item
             long result = 0L;
             if (this.GetCommonItemTab != null)
             {
-                result = (long)GameManager.gameManager.PlayerDataPool.CoolDownData.GetCdStartTime((int)this.GetCommonItemTab.CooldownId);
+                result = GameManager.gameManager.PlayerDataPool.CoolDownData.GetCdStartTime(this.GetCommonItemTab.CooldownId);
             }
             return result;
         }
@@ -1131,7 +1131,7 @@ namespace Games.Item
             long result = 0L;
             if (this.GetCommonItemTab != null)
             {
-                result = (long)GameManager.gameManager.PlayerDataPool.CoolDownData.GetCdTimeLeft((int)this.GetCommonItemTab.CooldownId);
+                result = GameManager.gameManager.PlayerDataPool.CoolDownData.GetCdTimeLeft(this.GetCommonItemTab.CooldownId);
             }
             return result;
         }
@@ -1140,7 +1140,7 @@ namespace Games.Item
             long result = 0L;
             if (this.GetCommonItemTab != null)
             {
-                result = (long)GameManager.gameManager.PlayerDataPool.CoolDownData.GetCdTimeElapsed((int)this.GetCommonItemTab.CooldownId);
+                result = GameManager.gameManager.PlayerDataPool.CoolDownData.GetCdTimeElapsed(this.GetCommonItemTab.CooldownId);
             }
             return result;
         }
@@ -1149,7 +1149,7 @@ namespace Games.Item
             bool result = false;
             if (this.GetCommonItemTab != null)
             {
-                result = GameManager.gameManager.PlayerDataPool.CoolDownData.WhetherOutCd((int)this.GetCommonItemTab.CooldownId);
+                result = GameManager.gameManager.PlayerDataPool.CoolDownData.WhetherOutCd(this.GetCommonItemTab.CooldownId);
             }
             return result;
         }
@@ -1271,7 +1271,7 @@ namespace Games.Item
 
             // Meeting any one of these four conditions makes the item collectable.
             bool rmb = this.m_vEquipInfo.RMBAttribute >= 0;//只要是人民币的装备可收藏
-            bool quality = (m_vEquipInfo.Component == 8 || m_vEquipInfo.Component == 9 || m_vEquipInfo.Component == 2) && (m_vItemInfo.Quality >= 3);//武器二手及以上可收藏 (任务武器不限制品阶 策划需求)
+            bool quality = (m_vEquipInfo.Component == (int)EquipPos.EP_STUFF || m_vEquipInfo.Component == (int)EquipPos.EP_STONE || m_vEquipInfo.Component == (int)EquipPos.EP_WEAPON) && (m_vItemInfo.Quality >= 3);//武器二手及以上可收藏 (任务武器不限制品阶 策划需求)
             bool quality2 = (m_vEquipInfo.Component == 1 || m_vEquipInfo.Component == 4 || m_vEquipInfo.Component == 5 || m_vEquipInfo.Component == 6 || m_vEquipInfo.Component == 7) && (m_vItemInfo.Quality >= 6);//玄器及以上可收藏
             bool jieLevel = this.m_vEquipInfo.JieLvl >= 16;//只要大于飞升不限制品阶(可收藏)
             if (rmb || quality || quality2 || jieLevel)//符合其中一条则可收藏
