@@ -882,10 +882,10 @@ public class TopRightActivityData
 
         // Feature 592 must be unlocked via its UnlockParam bit. If the row is missing, this check
         // is skipped.
-        Tab_FunctionBase firstRechargeModule = DataInstance<Tab_FunctionBase>.Instance.GetDataById(592);
+        Tab_FunctionBase qiYuanBaoGeModule = DataInstance<Tab_FunctionBase>.Instance.GetDataById(592);
         byte[] FunctionFlag = GameManager.gameManager.PlayerDataPool.FunctionOpen;
-        if (firstRechargeModule != null
-            && !BitOperator.GetBitFlag(FunctionFlag, firstRechargeModule.UnlockParam))
+        if (qiYuanBaoGeModule != null
+            && !BitOperator.GetBitFlag(FunctionFlag, qiYuanBaoGeModule.UnlockParam))
         {
             return false;
         }
@@ -1402,7 +1402,7 @@ public class TopRightActivityData
 
                 // The reward bits start at bit 1, so gift 700 uses bit 1, 701 uses bit 2 and 702
                 // uses bit 3. Bit 0 is not checked here.
-                bool gotReward = ((GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.EMID_ShouChongReward) & (1 << (int)(giftCfg.ID - 700 + 1))) > 0);
+                bool gotReward = ((GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.EMID_ShouChongReward) & (1 << (giftCfg.ID - 700 + 1))) > 0);
                 // Any gift that is either not reached or not claimed ends the check with false.
                 // Gifts missing from the table are skipped, so an empty table returns true.
                 if (!can) return false;
@@ -1497,7 +1497,7 @@ public class TopRightActivityData
             {
                 int nRegisterDay = GameManager.gameManager.MissionManager.Missions.GetMissionDataById(
                     (EMissionDataId)EMissionClearId.EMCID_SevenDays) % 100;
-                int nFlagBit = GameManager.gameManager.MissionManager.Missions.GetMissionDataById((EMissionDataId)(EMissionDataId.EMID_OperationReward));
+                int nFlagBit = GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.EMID_OperationReward);
 
                 // This checks up to 14 reward bits, 0 to 13. A red point shows if any bit below
                 // the current max day is still clear. GetSevenMaxDays is read again on every pass,
@@ -1550,7 +1550,7 @@ public class TopRightActivityData
             // Bits 1 to 3 of the recharge-more value must all be set to count as fully claimed.
             // The panel shows only after a first recharge and while any of those bits is still
             // clear.
-            if ((GameManager.gameManager.MissionManager.Missions.GetMissionDataById((EMissionDataId)(EMissionDataId.EMID_RechargeMore)) & (1 << i)) <= 0)
+            if ((GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.EMID_RechargeMore) & (1 << i)) <= 0)
             {
                 isCanGetAllReward = false;
                 break;
