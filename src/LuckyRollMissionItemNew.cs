@@ -33,18 +33,18 @@ public class LuckyRollMissionItemNew : ComponentBase
     void InitInspector()
     {
         AttributeList list = GetAttrList();
-        List<GameObject> onjList = list.m_lstGameObj;
+        List<GameObject> objList = list.m_lstGameObj;
 
-        m_RewardGrid = onjList[0].GetComponent<UIGrid>();
-        m_RewardObj = onjList[1];
-        m_LingQuBtn = onjList[2];
-        m_YiLingQu = onjList[3];
-        m_NoLingQu = onjList[4];
+        m_RewardGrid = objList[0].GetComponent<UIGrid>();
+        m_RewardObj = objList[1];
+        m_LingQuBtn = objList[2];
+        m_YiLingQu = objList[3];
+        m_NoLingQu = objList[4];
 
-        List<UILabel> lableList = list.m_lstLabel;
-        m_Dic = lableList[0];
+        List<UILabel> labelList = list.m_lstLabel;
+        m_Dic = labelList[0];
 
-        list.m_lstUIButton[0].onClick.Add(new EventDelegate(OnClickEchange));
+        list.m_lstUIButton[0].onClick.Add(new EventDelegate(OnClickExchange));
     }
 
     /// <summary>
@@ -124,7 +124,7 @@ public class LuckyRollMissionItemNew : ComponentBase
         m_YiLingQu.SetActive(stage == 2);
     }
 
-    private void OnClickEchange()
+    private void OnClickExchange()
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22021, 1f);
 

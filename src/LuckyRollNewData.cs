@@ -149,7 +149,6 @@ public class LuckyRollNewData
     public int GetDailyActivityVitatly()
     {
         int missionVal = GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.EM_DailyActivity);
-        DateTime currTime = ServerTimeHelper.GetCurDateTime();
         // The value packs a refresh stamp above the last three digits; 123045 gives stamp 123 and
         // count 45.
         int checkTime = missionVal / 1000;
@@ -246,10 +245,10 @@ public class LuckyRollNewData
 
     public bool CheckDailyMissionRedPoint()
     {
-        List<Tab_LuckyRollDailyMissions> daliyMissionLst = DataInstance<Tab_LuckyRollDailyMissions>.Instance.ListData;
-        for (int i = 0; i < daliyMissionLst.Count; i++)
+        List<Tab_LuckyRollDailyMissions> dailyMissionLst = DataInstance<Tab_LuckyRollDailyMissions>.Instance.ListData;
+        for (int i = 0; i < dailyMissionLst.Count; i++)
         {
-            Tab_LuckyRollDailyMissions mission = daliyMissionLst[i];
+            Tab_LuckyRollDailyMissions mission = dailyMissionLst[i];
             if (null != mission)
             {
                 if (1 == GetDailyMissionStage(mission.ID))
