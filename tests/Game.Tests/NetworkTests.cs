@@ -13,7 +13,7 @@ namespace Game.Tests
 {
     public class NetworkTests
     {
-        // J2: a message sent through NetworkSystem reaches the server as one big-endian frame
+        // A message sent through NetworkSystem reaches the server as one big-endian frame
         // (length, id, protobuf body) that parses back to the message.
         [Fact]
         public void SendMessageReachesTheServerAsOneFrame()
@@ -49,7 +49,7 @@ namespace Game.Tests
             }
         }
 
-        // J3: the start's connect to a closed port fails quietly and sending then drops the message;
+        // The start's connect to a closed port fails quietly and sending then drops the message;
         // received frames are counted, parsed and handed to their class's handler on the next frame
         // (unknown ids and classes without a handler are skipped); IsConnected follows the server.
         [Fact]

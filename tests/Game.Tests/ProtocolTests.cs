@@ -14,7 +14,7 @@ namespace Game.Tests
         static readonly Type[] Messages = typeof(MessageAttribute).Assembly.GetTypes()
             .Where(t => t.GetCustomAttribute<MessageAttribute>() != null).ToArray();
 
-        // J1: every message class keeps its fields and Specified flags through protobuf-net.
+        // Every message class keeps its fields and Specified flags through protobuf-net.
         [Fact]
         public void EveryMessageRoundTripsWithFieldsAndSpecifiedFlags()
         {
@@ -43,7 +43,7 @@ namespace Game.Tests
             }
         }
 
-        // J1: ids are unique and each maps back to its class; an unknown id maps to nothing.
+        // Ids are unique and each maps back to its class; an unknown id maps to nothing.
         [Fact]
         public void MessageIdsAreUniqueAndMapBackToTheirClass()
         {

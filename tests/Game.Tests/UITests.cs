@@ -10,7 +10,7 @@ namespace Game.Tests
 {
     public class UITests
     {
-        // ---- J7: lucky-roll milestone row ----
+        // ---- lucky-roll milestone row ----
 
         static GameObject MilestoneRow(int claimedMask, int consumed)
         {
@@ -102,7 +102,7 @@ namespace Game.Tests
             Assert.Equal(sort, row.GetComponent<LuckyRollMissionItemNew>().Sort);
         }
 
-        // ---- J9: resonance attribute panel (UI 626) ----
+        // ---- resonance attribute panel (UI 626) ----
 
         [Fact]
         public void ResonancePanelShowsEachTierAndCloseButtonClosesIt()
@@ -156,7 +156,7 @@ namespace Game.Tests
             Assert.True(next.gameObject.activeSelf);
         }
 
-        // ---- J10: hold-to-repeat ----
+        // ---- hold-to-repeat ----
 
         [Fact]
         public void HoldFiresAfterTheDelayThenRepeatsUntilRelease()
@@ -192,7 +192,7 @@ namespace Game.Tests
             Assert.Equal(new[] { 5, 2 }, new[] { presses, releases });
         }
 
-        // ---- J11: main UI panels ----
+        // ---- main UI panels ----
 
         [Fact]
         public void MainUILoadsEachPanelIntoItsRegionThenRunsTheWaitingCallbacks()
