@@ -1,4 +1,4 @@
-// NetworkSystem.2.cs imports the namespace Protocol; nothing of the project belongs in it.
+// NetworkSystem.Instance.cs imports the namespace Protocol; nothing of the project belongs in it.
 namespace Protocol
 {
 }
