@@ -625,15 +625,15 @@ namespace Games.Item
             {
                 return false;
             }
-            // Non-equipment items use the table's rare flag. For equipment, slot 2 counts as rare
-            // from quality 2 upward, and every other slot from quality 3 upward.
+            // Non-equipment items use the table's rare flag. For equipment, the weapon slot (2)
+            // counts as rare from quality 2 upward, and every other slot from quality 3 upward.
             if (GetCommonItemTab.ClassID != 4)
             {
                 return GetCommonItemTab.IsRareItem;
             }
             else
             {
-                if (GetEquipAttrTab.Component != 2)
+                if (GetEquipAttrTab.Component != (int)EquipPos.EP_WEAPON)
                 {
                     if (this.GetCommonItemTab.Quality < 3)
                     {
